@@ -1,0 +1,6 @@
+using System;
+
+[Serializable] public enum BlurMode {
+    GodRays, 
+    Radialblur, 
+}

@@ -80,6 +80,13 @@ public partial class UnicycleController : MonoBehaviour
 			GameOver ();
 	}
 
+	public void GameOver ()
+	{
+		gameover = true;
+		Jogando ("gameOver");
+		somEspatifo.Play ();
+	}
+
 	public void SomEspatifo ()
 	{
 		if (!(espatifo.audio.isPlaying))

@@ -75,10 +75,8 @@ namespace UnityEngine
 
 		static void EndFrame ()
 		{
-			foreach (Object o in destroying) {
-				o.destroyed = true;
-				objects.Remove (o as GameObject);
-			}
+			foreach (Object o in destroying)
+				Gone (o as GameObject);
 			destroying.Clear ();
 			Input.Clear ();
 			if (pendingLevel < 0)
@@ -86,8 +84,7 @@ namespace UnityEngine
 			int level = pendingLevel;
 			pendingLevel = -1;
 			foreach (GameObject o in objects.FindAll (o => !o.kept))
-				o.destroyed = true;
-			objects.RemoveAll (o => !o.kept);
+				Gone (o);
 			Application.loadedLevel = level;
 			Application.loadedLevelName = scenes [level].Key;
 			int first = objects.Count;
@@ -99,6 +96,14 @@ namespace UnityEngine
 			foreach (GameObject o in objects.ToArray ())
 				if (o.activeFlag)
 					Send (o, "OnLevelWasLoaded", level);
+		}
+
+		// A destroyed object leaves the scene, and its components go with it.
+		static void Gone (GameObject o)
+		{
+			objects.Remove (o);
+			o.destroyed = true;
+			o.components.ForEach (c => c.destroyed = true);
 		}
 
 		internal static void Enable (GameObject o)

@@ -49,7 +49,7 @@ public partial class UnicycleController : MonoBehaviour
 	{
 		if (gameover == true)
 			ResetLevel ();
-		if (firstStart && gameover == false) {
+		if (!firstStart && gameover == false) {
 			Animacao ();
 			Controlador ();
 		}

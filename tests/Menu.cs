@@ -63,3 +63,43 @@ public class Menu
 		Assert.Equal (1, PlayerPrefs.GetInt ("starting"));
 	}
 }
+
+public class Trilha
+{
+	[Fact]
+	public void MenuMusicThenTheJingleThenTheRideMusicWithABeat ()
+	{
+		Cena.Menu ();
+		SonsTrilha trilha = Cena.Script<SonsTrilha> ("trilha");
+		Assert.True (trilha.somMenu.isPlaying);
+		Cena.Nivel (1, 2);
+		Jogo.Comando ("wait 1");
+		Assert.False (trilha.somMenu.isPlaying);
+		Assert.True (trilha.somStartLevel.isPlaying);
+		Assert.False (trilha.somDurante.isPlaying);
+		Jogo.Comando ("wait 1.1");
+		Jogo.Comando ("fire");
+		Jogo.Comando ("wait 0.02");
+		Assert.False (trilha.somStartLevel.isPlaying);
+		Assert.True (trilha.somDurante.isPlaying && trilha.somBatida.isPlaying);
+		Assert.Equal (1, trilha.somDurante.volume);
+	}
+
+	[Fact]
+	public void WithTheMusicOffTheVolumesStayAtZero ()
+	{
+		Cena.Menu ();
+		Jogo.Comando ("click 710 430");
+		Jogo.Comando ("wait 1.1");
+		Cena.Clica ("440 414");
+		Jogo.Comando ("click 710 430");
+		Jogo.Comando ("wait 1.1");
+		Cena.Nivel (1, 2);
+		Jogo.Comando ("wait 2.2");
+		Jogo.Comando ("fire");
+		Jogo.Comando ("wait 0.02");
+		SonsTrilha trilha = Cena.Script<SonsTrilha> ("trilha");
+		Assert.True (trilha.somDurante.isPlaying);
+		Assert.Equal (0, trilha.somMenu.volume + trilha.somDurante.volume);
+	}
+}

@@ -1,0 +1,40 @@
+using System.Linq;
+using UnityEngine;
+
+// Helpers of the tests: find what the example's scenes hold, and reach the menu or a level as a player would.
+public static class Cena
+{
+	public static GameObject Objeto (string nome)
+	{
+		return Host.Objects.FirstOrDefault (o => o.name == nome);
+	}
+
+	public static T Script<T> (string nome)
+	{
+		return Objeto (nome).GetComponent<T> ();
+	}
+
+	// A click, then what the next frame draws.
+	public static string Clica (string ponto)
+	{
+		Jogo.Comando ("click " + ponto);
+		return Jogo.Comando ("wait 0.02");
+	}
+
+	// Boot, then the title's animation: the selector is on.
+	public static void Menu (RuntimePlatform plataforma = RuntimePlatform.WindowsPlayer)
+	{
+		Jogo.Iniciar (plataforma);
+		Jogo.Comando ("wait 0.1");
+		Jogo.Comando ("fire");
+		Jogo.Comando ("wait 1.1");
+	}
+
+	// From the menu, the level button of that world; the level's intro has run when it returns.
+	public static void Nivel (int mundo, int level)
+	{
+		Jogo.Comando ("key " + mundo);
+		Jogo.Comando ("wait 0.02");
+		Jogo.Comando ("click " + (160 * level - 80) + " 240");
+	}
+}

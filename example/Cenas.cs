@@ -72,7 +72,7 @@ public static class Cenas
 		Objeto ("vento").AddComponent<Vento> ().roda = rodaCollider;
 		GameObject corpo = Animado (Objeto ("corpo"), "GiroGeral", "PendeCorpo", "GiraBraco", "BatePalma", "Final1", "Final2", "Final3", "Final4", "Final5", "FinalGeral").gameObject;
 		GameObject explosao = new GameObject ("explosao", "Untagged", false);
-		explosao.AddComponent<ParticleSystem> ();
+		explosao.AddComponent<ParticleSystem> ().duration = 0.5f;
 		explosao.AddComponent<ParticleAutoDestroy> ();
 
 		GameObject jogador = Objeto ("jogador", "Player", new Vector3 (0, 1, 0), new Vector3 (1, 2, 1));

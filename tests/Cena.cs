@@ -30,11 +30,19 @@ public static class Cena
 		Jogo.Comando ("wait 1.1");
 	}
 
-	// From the menu, the level button of that world; the level's intro has run when it returns.
+	// From the menu, the level button of that world: the level is loaded, its intro not yet shown.
 	public static void Nivel (int mundo, int level)
 	{
 		Jogo.Comando ("key " + mundo);
 		Jogo.Comando ("wait 0.02");
 		Jogo.Comando ("click " + (160 * level - 80) + " 240");
+	}
+
+	// From the menu, a level of world 2 (no tutorial) through its intro to the ride.
+	public static void Pedala (int level = 1)
+	{
+		Nivel (2, level);
+		Jogo.Comando ("wait 2.1");
+		Jogo.Comando ("fire");
 	}
 }

@@ -45,4 +45,15 @@ public static class Cena
 		Jogo.Comando ("wait 2.1");
 		Jogo.Comando ("fire");
 	}
+
+	// From the menu, level 1 of a world whose other four levels the shortcut keys mark complete, ridden to its end.
+	public static void CompletaMundo (int mundo)
+	{
+		Nivel (mundo, 1);
+		foreach (string tecla in new [] { "7", "8", "9", "0" })
+			Jogo.Comando ("key " + tecla);
+		Jogo.Comando ("wait 2.1");
+		Jogo.Comando ("fire");
+		Jogo.Comando ("wait 30");
+	}
 }

@@ -121,12 +121,7 @@ public class Nivel
 	public void AWorldCountsAsConqueredOnce ()
 	{
 		Cena.Menu ();
-		Cena.Nivel (2, 1);
-		foreach (string tecla in new [] { "7", "8", "9", "0" })
-			Jogo.Comando ("key " + tecla);
-		Jogo.Comando ("wait 2.1");
-		Jogo.Comando ("fire");
-		Jogo.Comando ("wait 30");
+		Cena.CompletaMundo (2);
 		Assert.Equal ("mundoComplete", PlayerPrefs.GetString ("jogando"));
 		Assert.Equal (1, PlayerPrefs.GetInt ("MundoConquistado"));
 		Assert.StartsWith ("LEVEL |", Jogo.Comando ("wait 4.1"));
@@ -174,12 +169,7 @@ public class Nivel
 	{
 		Cena.Menu ();
 		PlayerPrefs.SetInt ("MundoConquistado", 4);
-		Cena.Nivel (5, 1);
-		foreach (string tecla in new [] { "7", "8", "9", "0" })
-			Jogo.Comando ("key " + tecla);
-		Jogo.Comando ("wait 2.1");
-		Jogo.Comando ("fire");
-		Jogo.Comando ("wait 30");
+		Cena.CompletaMundo (5);
 		Assert.Equal (5, PlayerPrefs.GetInt ("MundoConquistado"));
 		Assert.Contains ("\"Congratulations!\"", Jogo.Comando ("wait 5"));
 		Assert.Equal (1, PlayerPrefs.GetInt ("fechou"));

@@ -69,7 +69,9 @@ public static class Cenas
 		Objeto ("rodaVisual").AddComponent<WheelVisual> ().rodaCollider = rodaCollider;
 		giradorUniversal ventilador = Objeto ("ventilador").AddComponent<giradorUniversal> ();
 		ventilador.veloX = 100;
-		Objeto ("vento").AddComponent<Vento> ().roda = rodaCollider;
+		Vento vento = Objeto ("vento").AddComponent<Vento> ();
+		vento.roda = rodaCollider;
+		vento.ventoFavor = 1;
 		GameObject corpo = Animado (Objeto ("corpo"), "GiroGeral", "PendeCorpo", "GiraBraco", "BatePalma", "Final1", "Final2", "Final3", "Final4", "Final5", "FinalGeral").gameObject;
 		GameObject explosao = new GameObject ("explosao", "Untagged", false);
 		explosao.AddComponent<ParticleSystem> ().duration = 0.5f;
@@ -168,7 +170,9 @@ public static class Cenas
 		Objeto ("giradorUniversalLocal").AddComponent<giradorUniversalLocal> ();
 		Objeto ("spinner").AddComponent<Spinner> ().amplitude = 1;
 		Animado (Objeto ("runAnimationSpeed"), "corre").gameObject.AddComponent<RunAnimationSpeed> ().velocidade = 1;
-		Animado (Objeto ("pendulo"), "pendulo").gameObject.AddComponent<PendulumAnimation> ();
+		Animation pendulo = Animado (Objeto ("pendulo"), "pendulo");
+		pendulo.Play ();
+		pendulo.gameObject.AddComponent<PendulumAnimation> ();
 		Objeto ("targetFollowObject").AddComponent<TargetFollowObject> ().fatorRotacao = 0.1f;
 		Objeto ("sinkOnHold").AddComponent<SinkOnHold> ();
 		Objeto ("spinYOnHold").AddComponent<SpinYOnHold> ();
@@ -188,6 +192,7 @@ public static class Cenas
 		sfx.AddComponent<SfxConstante> ();
 		GameObject distancia = Objeto ("sfxDistancia", "Untagged", new Vector3 (2, 1, 0), new Vector3 (1, 1, 1));
 		distancia.AddComponent<AudioSource> ();
+		distancia.AddComponent<deslocaX> ();
 		SfxDistancia sfxDistancia = distancia.AddComponent<SfxDistancia> ();
 		sfxDistancia.referencial = jogador;
 		sfxDistancia.distanciaMin = 3;

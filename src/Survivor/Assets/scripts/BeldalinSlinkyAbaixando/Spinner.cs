@@ -25,7 +25,7 @@ public class Spinner : MonoBehaviour
 		{
 			ligado = 1;
 		}
-		if (PlayerPrefs.GetString("Pause") == "false")
+		if (PlayerPrefs.GetString("jogando") != "pause")
 		{
 			timer += Time.deltaTime * ligado;
 			velocidade += aceleracao * ligado * Time.deltaTime * 0.001f;

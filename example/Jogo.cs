@@ -25,6 +25,8 @@ public static class Jogo
 		if (p.Length == 0)
 			return Linha ();
 		GameObject jogador = GameObject.FindGameObjectWithTag ("Player");
+		if ((p [0] == "hit" || p [0] == "trigger") && !(jogador && GameObject.FindGameObjectWithTag (p [1])))
+			return "no player, or nothing tagged " + p [1] + ", in this scene";
 		switch (p [0]) {
 		case "wait":
 			for (int n = (int)Math.Round (Numero (p [1]) / Host.step); n > 0; n--)

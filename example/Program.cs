@@ -8,7 +8,12 @@ public static class Program
 	{
 		Console.WriteLine (Jogo.Iniciar (args.Length > 0 ? Enum.Parse<RuntimePlatform> (args [0]) : RuntimePlatform.WindowsPlayer));
 		string linha;
-		while ((linha = Console.ReadLine ()) != null)
-			Console.WriteLine (Jogo.Comando (linha));
+		while ((linha = Console.ReadLine ()) != null) {
+			try {
+				Console.WriteLine (Jogo.Comando (linha));
+			} catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is ArgumentException) {
+				Console.WriteLine ("not understood: " + linha);
+			}
+		}
 	}
 }

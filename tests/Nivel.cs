@@ -101,6 +101,9 @@ public class Nivel
 		Assert.Equal ("levelComplete", PlayerPrefs.GetString ("jogando"));
 		Assert.Null (Cena.Objeto ("explosao"));
 		Assert.True (Cena.Script<Rigidbody> ("jogador").useGravity);
+		PlayerPrefs.SetString ("jogando", "mundoComplete");
+		Jogo.Comando ("trigger inimigo");
+		Assert.Equal ("mundoComplete", PlayerPrefs.GetString ("jogando"));
 	}
 
 	[Fact]

@@ -14,7 +14,7 @@ public class ToqueCollider : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		if (other.gameObject.tag == "inimigo" && PlayerPrefs.GetString("jogando") != "levelComplete")
+		if (other.gameObject.tag == "inimigo" && PlayerPrefs.GetString("jogando") != "levelComplete" && PlayerPrefs.GetString("jogando") != "mundoComplete")
 		{
 			player.GetComponent<UnicycleController>().GameOver();
 			player.GetComponent<UnicycleController>().ContatoFisico();
@@ -24,7 +24,7 @@ public class ToqueCollider : MonoBehaviour
 
 	public virtual void OnCollisionEnter(Collision other)
 	{
-		if (other.gameObject.tag == "inimigo" && PlayerPrefs.GetString("jogando") != "levelComplete")
+		if (other.gameObject.tag == "inimigo" && PlayerPrefs.GetString("jogando") != "levelComplete" && PlayerPrefs.GetString("jogando") != "mundoComplete")
 		{
 			player.GetComponent<UnicycleController>().GameOver();
 			player.GetComponent<UnicycleController>().ContatoFisico();

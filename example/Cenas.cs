@@ -212,7 +212,7 @@ public static class Cenas
 
 	static GameObject Objeto (string nome, string tag, Vector3 posicao, Vector3 tamanho)
 	{
-		GameObject objeto = new GameObject (nome, tag);
+		GameObject objeto = Objeto (nome, tag);
 		objeto.transform.position = posicao;
 		objeto.transform.localScale = tamanho;
 		return objeto;

@@ -26,7 +26,7 @@ namespace UnityEngine
 
 		internal static int SceneIndex (string name) { return scenes.FindIndex (s => s.Key == name); }
 
-		// A fresh start: no scenes, no objects, no saved prefs; then the first scene is loaded.
+		// A fresh start: no scenes, no objects, no saved prefs.
 		public static void Reset ()
 		{
 			objects.Clear ();
@@ -106,12 +106,18 @@ namespace UnityEngine
 			o.components.ForEach (c => c.destroyed = true);
 		}
 
+		// A script enabled while its object is in play gets OnEnable at once, as in Unity; a scene's scripts get
+		// it once the scene's builder has wired them all.
+		internal static void Enable (Component c)
+		{
+			if (!loading && c.gameObject.activeFlag && c is MonoBehaviour b && b.enabled)
+				Send (b, "OnEnable");
+		}
+
 		internal static void Enable (GameObject o)
 		{
-			if (!loading && o.activeFlag)
-				foreach (Component c in o.components.ToArray ())
-					if (c is MonoBehaviour b && b.enabled)
-						Send (b, "OnEnable");
+			foreach (Component c in o.components.ToArray ())
+				Enable (c);
 		}
 
 		// Sends a message to every script of an object, as physics and scene loading do.

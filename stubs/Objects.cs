@@ -113,14 +113,13 @@ namespace UnityEngine
 		bool enabledFlag = true;
 		internal bool started;
 
-		// A script enabled while its object is in play gets OnEnable at once, as in Unity.
 		public bool enabled {
 			get { return enabledFlag; }
 			set {
 				bool was = enabledFlag;
 				enabledFlag = value;
-				if (value && !was && !Host.loading && gameObject.activeFlag && this is MonoBehaviour b)
-					Host.Send (b, "OnEnable");
+				if (value && !was)
+					Host.Enable (this);
 			}
 		}
 	}

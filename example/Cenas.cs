@@ -167,7 +167,7 @@ public static class Cenas
 		Objeto ("spinZOnPlay").AddComponent<SpinZOnPlay> ();
 		Objeto ("waveMotion").AddComponent<WaveMotion> ().amplitude = 1;
 		Objeto ("waveZ").AddComponent<WaveZ> ().amplitude = 1;
-		Objeto ("giradorUniversalLocal").AddComponent<giradorUniversalLocal> ();
+		Objeto ("giradorUniversalLocal").AddComponent<giradorUniversalLocal> ().veloY = 10;
 		Objeto ("spinner").AddComponent<Spinner> ().amplitude = 1;
 		Animado (Objeto ("runAnimationSpeed"), "corre").gameObject.AddComponent<RunAnimationSpeed> ().velocidade = 1;
 		Animation pendulo = Animado (Objeto ("pendulo"), "pendulo");

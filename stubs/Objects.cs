@@ -151,12 +151,6 @@ namespace UnityEngine
 			rotation = rotation * Quaternion.Euler (xAngle, yAngle, zAngle);
 		}
 
-		// Unity's old call: the angle is in radians, around an axis of the object's own.
-		public void RotateAroundLocal (Vector3 axis, float angle)
-		{
-			rotation = rotation * Quaternion.AngleAxis (angle * 180 / (float)Math.PI, axis);
-		}
-
 		public void LookAt (Transform target)
 		{
 			Vector3 forward = target.position - position;

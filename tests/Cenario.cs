@@ -37,6 +37,7 @@ public class Cenario
 		Jogo.Comando ("wait 0.5");
 		Mudaram (intro, Estados (DaPartida));
 		Assert.Equal (new Vector3 (5.2f, 0, 0).ToString (), Cena.Objeto ("deslocaX").transform.position.ToString ());
+		Assert.Equal (5.2f, Cena.Objeto ("giradorUniversalLocal").transform.eulerAngles.y, 4);
 	}
 
 	[Fact]

@@ -250,12 +250,14 @@ public class Nivel
 	{
 		Cena.Menu ();
 		start titulo = Cena.Script<start> ("titulo");
-		PlayerPrefs.SetString ("M2L2", "completo");
-		PlayerPrefs.SetString ("M3L3", "");
+		PlayerPrefs.SetString ("M2L1", "completo");
+		PlayerPrefs.SetString ("M2L2", "lock");
+		PlayerPrefs.SetString ("M2L3", "completo");
+		PlayerPrefs.SetString ("M2L4", "completo");
 		titulo.ArrayTotal ();
 		Assert.Equal ("lock", PlayerPrefs.GetString ("M1L1"));
-		Assert.Equal ("completo", PlayerPrefs.GetString ("M2L2"));
-		Assert.Equal ("incompleto", PlayerPrefs.GetString ("M3L3"));
+		Assert.Equal ("incompleto", PlayerPrefs.GetString ("M2L2"));
+		Assert.Equal ("completo", PlayerPrefs.GetString ("M2L4"));
 		titulo.LoadLevel ();
 		Assert.StartsWith ("M1L1 |", Jogo.Comando ("wait 0.02"));
 		Jogo.Comando ("wait 0.02");

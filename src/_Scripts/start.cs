@@ -90,7 +90,7 @@ using UnityEngine;
 
     public virtual void SetIncompleto(int x, int y) {
         if (PlayerPrefs.HasKey((((("M" + x) + "L") + y) + ""))) {
-            if ((PlayerPrefs.GetString((((("M" + (x - 1)) + "L") + (y - 1)) + "")) == "completo")) {
+            if (((PlayerPrefs.GetString((((("M" + x) + "L") + (y - 1)) + "")) == "completo") && (PlayerPrefs.GetString((((("M" + x) + "L") + y) + "")) != "completo"))) {
                 UnLock((((("M" + x) + "L") + y)));
             }
         } else {

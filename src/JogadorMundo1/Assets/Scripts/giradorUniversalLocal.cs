@@ -29,7 +29,7 @@ public class giradorUniversalLocal : MonoBehaviour
 			ligado = 1;
 		}
 		
-		transform.RotateAroundLocal(Vector3.right, -4 * Time.deltaTime * ligado);
+		transform.Rotate (veloX * ligado * Time.deltaTime, veloY * ligado * Time.deltaTime, veloZ * ligado * Time.deltaTime);
 		
 		
 	}

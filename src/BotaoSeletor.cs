@@ -90,16 +90,14 @@ public class BotaoSeletor : MonoBehaviour
         TransfereGiro();
         if (PlayerPrefs.GetInt("MundoConquistado") == 5) {
             if (!(transform.position.x <= posicao1)) {
-                float temp_float = transform.position.x - 0.1f * Time.deltaTime;
-                Vector3 temp_Vector3 = transform.position;
-                temp_Vector3.x = temp_float;
-                transform.position = temp_Vector3;
+                Vector3 posicao = transform.position;
+                posicao.x = transform.position.x - 0.1f * Time.deltaTime;
+                transform.position = posicao;
             }
             else {
-                float temp_float_0 = posicao1;
-                Vector3 temp_Vector3_0 = transform.position;
-                temp_Vector3_0.x = temp_float_0;
-                transform.position = temp_Vector3_0;
+                Vector3 posicao = transform.position;
+                posicao.x = posicao1;
+                transform.position = posicao;
                 PlayerPrefs.SetInt("MundoConquistado", 0);
                 LimpaLevelsMundo();
             }
@@ -118,13 +116,9 @@ public class BotaoSeletor : MonoBehaviour
 
     public virtual void InputToque()
     {
-        int temp_int = 0;
-        Touch[] temp_array = Input.touches;
-        int temp_int_0 = temp_array.Length;
-        do  {
-            if (temp_int < temp_int_0) {
+        foreach (Touch toque in Input.touches) {
                 if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Moved) {
-                    Ray ray = Camera.main.ScreenPointToRay(temp_array[temp_int].position);
+                    Ray ray = Camera.main.ScreenPointToRay(toque.position);
                     RaycastHit hit = new RaycastHit();
                     if (Physics.Raycast(ray, out hit)) {
                         if (hit.collider.gameObject == gameObject) {
@@ -133,32 +127,28 @@ public class BotaoSeletor : MonoBehaviour
                                     if (!rolaSom.audio.isPlaying) {
                                         rolaSom.audio.Play();
                                     }
-                                    Vector2 temp_Vector2 = Input.GetTouch(0).deltaPosition;
-                                    float posTeste = transform.position.x + temp_Vector2.x * speed;
+                                    float posTeste = transform.position.x + Input.GetTouch(0).deltaPosition.x * speed;
                                     if (!(posTeste < limite * -1)) {
                                         if (!(posTeste > limiteMundo)) {
-                                            float temp_float = posTeste;
-                                            Vector3 temp_Vector3 = transform.position;
-                                            temp_Vector3.x = temp_float;
-                                            transform.position = temp_Vector3;
+                                            Vector3 posicao = transform.position;
+                                            posicao.x = posTeste;
+                                            transform.position = posicao;
                                         }
                                     }
                                 }
                                 else {
                                     if (hit.collider.gameObject == gameObject) {
                                         if (!(transform.position.x >= limite * -1)) {
-                                            float temp_float_0 = limite * -1;
-                                            Vector3 temp_Vector3_0 = transform.position;
-                                            temp_Vector3_0.x = temp_float_0;
-                                            transform.position = temp_Vector3_0;
+                                            Vector3 posicao = transform.position;
+                                            posicao.x = limite * -1;
+                                            transform.position = posicao;
                                         }
                                         else {
                                             if (hit.collider.gameObject == gameObject) {
                                                 if (!(transform.position.x <= limite * 1)) {
-                                                    float temp_float_1 = limite * 1;
-                                                    Vector3 temp_Vector3_1 = transform.position;
-                                                    temp_Vector3_1.x = temp_float_1;
-                                                    transform.position = temp_Vector3_1;
+                                                    Vector3 posicao = transform.position;
+                                                    posicao.x = limite * 1;
+                                                    transform.position = posicao;
                                                 }
                                             }
                                         }
@@ -168,18 +158,16 @@ public class BotaoSeletor : MonoBehaviour
                             else {
                                 if (hit.collider.gameObject == gameObject) {
                                     if (!(transform.position.x >= limite * -1)) {
-                                        float temp_float_2 = limite * -1;
-                                        Vector3 temp_Vector3_2 = transform.position;
-                                        temp_Vector3_2.x = temp_float_2;
-                                        transform.position = temp_Vector3_2;
+                                        Vector3 posicao = transform.position;
+                                        posicao.x = limite * -1;
+                                        transform.position = posicao;
                                     }
                                     else {
                                         if (hit.collider.gameObject == gameObject) {
                                             if (!(transform.position.x <= limite * 1)) {
-                                                float temp_float_3 = limite * 1;
-                                                Vector3 temp_Vector3_3 = transform.position;
-                                                temp_Vector3_3.x = temp_float_3;
-                                                transform.position = temp_Vector3_3;
+                                                Vector3 posicao = transform.position;
+                                                posicao.x = limite * 1;
+                                                transform.position = posicao;
                                             }
                                         }
                                     }
@@ -188,57 +176,48 @@ public class BotaoSeletor : MonoBehaviour
                         }
                     }
                 }
-                temp_int++;
-                continue;
-            }
-            break;
-        } while(true);
+        }
         if (Input.touchCount == 0) {
             StatusLevel();
             if (!(transform.position.x >= posicao1 + tolerancia)) {
-                float temp_float_4 = posicao1;
-                Vector3 temp_Vector3_4 = transform.position;
-                temp_Vector3_4.x = temp_float_4;
-                transform.position = temp_Vector3_4;
+                Vector3 posicao = transform.position;
+                posicao.x = posicao1;
+                transform.position = posicao;
                 mundoAtual = 1;
                 PlayerPrefs.SetInt("Mundo", 1);
             }
             else {
                 if (!(transform.position.x <= posicao1 + tolerancia)) {
                     if (!(transform.position.x >= posicao2 + tolerancia)) {
-                        float temp_float_5 = posicao2;
-                        Vector3 temp_Vector3_5 = transform.position;
-                        temp_Vector3_5.x = temp_float_5;
-                        transform.position = temp_Vector3_5;
+                        Vector3 posicao = transform.position;
+                        posicao.x = posicao2;
+                        transform.position = posicao;
                         mundoAtual = 2;
                         PlayerPrefs.SetInt("Mundo", 2);
                     }
                     else {
                         if (!(transform.position.x <= posicao2 + tolerancia)) {
                             if (!(transform.position.x >= posicao3 + tolerancia)) {
-                                float temp_float_6 = posicao3;
-                                Vector3 temp_Vector3_6 = transform.position;
-                                temp_Vector3_6.x = temp_float_6;
-                                transform.position = temp_Vector3_6;
+                                Vector3 posicao = transform.position;
+                                posicao.x = posicao3;
+                                transform.position = posicao;
                                 mundoAtual = 3;
                                 PlayerPrefs.SetInt("Mundo", 3);
                             }
                             else {
                                 if (!(transform.position.x <= posicao3 + tolerancia)) {
                                     if (!(transform.position.x >= posicao4 + tolerancia)) {
-                                        float temp_float_7 = posicao4;
-                                        Vector3 temp_Vector3_7 = transform.position;
-                                        temp_Vector3_7.x = temp_float_7;
-                                        transform.position = temp_Vector3_7;
+                                        Vector3 posicao = transform.position;
+                                        posicao.x = posicao4;
+                                        transform.position = posicao;
                                         mundoAtual = 4;
                                         PlayerPrefs.SetInt("Mundo", 4);
                                     }
                                     else {
                                         if (!(transform.position.x <= posicao4 + tolerancia)) {
-                                            float temp_float_8 = posicao5;
-                                            Vector3 temp_Vector3_8 = transform.position;
-                                            temp_Vector3_8.x = temp_float_8;
-                                            transform.position = temp_Vector3_8;
+                                            Vector3 posicao = transform.position;
+                                            posicao.x = posicao5;
+                                            transform.position = posicao;
                                             mundoAtual = 5;
                                             PlayerPrefs.SetInt("Mundo", 5);
                                         }
@@ -254,37 +233,28 @@ public class BotaoSeletor : MonoBehaviour
 
     public virtual void TransfereGiro()
     {
-        float temp_float = Quaternion.Euler(transform.position.x * 360, 0, 0).x;
-        Quaternion temp_Quaternion = botao1.transform.localRotation;
-        temp_Quaternion.y = temp_float;
-        botao1.transform.localRotation = temp_Quaternion;
-        float temp_float_0 = Quaternion.Euler(transform.position.x * 360, 0, 0).x;
-        Quaternion temp_Quaternion_0 = botao2.transform.localRotation;
-        temp_Quaternion_0.y = temp_float_0;
-        botao2.transform.localRotation = temp_Quaternion_0;
-        float temp_float_1 = Quaternion.Euler(transform.position.x * 360, 0, 0).x;
-        Quaternion temp_Quaternion_1 = botao3.transform.localRotation;
-        temp_Quaternion_1.y = temp_float_1;
-        botao3.transform.localRotation = temp_Quaternion_1;
-        float temp_float_2 = Quaternion.Euler(transform.position.x * 360, 0, 0).x;
-        Quaternion temp_Quaternion_2 = botao4.transform.localRotation;
-        temp_Quaternion_2.y = temp_float_2;
-        botao4.transform.localRotation = temp_Quaternion_2;
-        float temp_float_3 = Quaternion.Euler(transform.position.x * 360, 0, 0).x;
-        Quaternion temp_Quaternion_3 = botao5.transform.localRotation;
-        temp_Quaternion_3.y = temp_float_3;
-        botao5.transform.localRotation = temp_Quaternion_3;
+        Quaternion rotacao = botao1.transform.localRotation;
+        rotacao.y = Quaternion.Euler(transform.position.x * 360, 0, 0).x;
+        botao1.transform.localRotation = rotacao;
+        rotacao = botao2.transform.localRotation;
+        rotacao.y = Quaternion.Euler(transform.position.x * 360, 0, 0).x;
+        botao2.transform.localRotation = rotacao;
+        rotacao = botao3.transform.localRotation;
+        rotacao.y = Quaternion.Euler(transform.position.x * 360, 0, 0).x;
+        botao3.transform.localRotation = rotacao;
+        rotacao = botao4.transform.localRotation;
+        rotacao.y = Quaternion.Euler(transform.position.x * 360, 0, 0).x;
+        botao4.transform.localRotation = rotacao;
+        rotacao = botao5.transform.localRotation;
+        rotacao.y = Quaternion.Euler(transform.position.x * 360, 0, 0).x;
+        botao5.transform.localRotation = rotacao;
     }
 
     public virtual void ClicaLevel(GameObject @object, int fase)
     {
-        int temp_int = 0;
-        Touch[] temp_array = Input.touches;
-        int temp_int_0 = temp_array.Length;
-        do  {
-            if (temp_int < temp_int_0) {
-                if (temp_array[temp_int].phase == TouchPhase.Ended) {
-                    Ray ray = Camera.main.ScreenPointToRay(temp_array[temp_int].position);
+        foreach (Touch toque in Input.touches) {
+                if (toque.phase == TouchPhase.Ended) {
+                    Ray ray = Camera.main.ScreenPointToRay(toque.position);
                     RaycastHit hit = new RaycastHit();
                     if (Physics.Raycast(ray, out hit) && hit.collider.gameObject == @object && fase != selectedLevel) {
                         audio.PlayOneShot(cliqueLevel);
@@ -293,55 +263,45 @@ public class BotaoSeletor : MonoBehaviour
                         luzAbertura.animation["luz-abertura"].speed = -1;
                         luzAbertura.animation.Play();
                         Application.LoadLevel(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("M", mundoAtual.ToString()), "L"), selectedLevel.ToString()));
-                        float temp_float = @object.transform.position.z + 0.2f;
-                        Vector3 temp_Vector3 = @object.transform.position;
-                        temp_Vector3.z = temp_float;
-                        @object.transform.position = temp_Vector3;
+                        Vector3 posicao = @object.transform.position;
+                        posicao.z = @object.transform.position.z + 0.2f;
+                        @object.transform.position = posicao;
                         VoltaBotaoAnterior();
                     }
                 }
-                temp_int++;
-                continue;
-            }
-            break;
-        } while(true);
+        }
     }
 
     public virtual void VoltaBotaoAnterior()
     {
         if (levelAnterior == 1) {
-            float temp_float = botao1.transform.position.z - 0.2f;
-            Vector3 temp_Vector3 = botao1.transform.position;
-            temp_Vector3.z = temp_float;
-            botao1.transform.position = temp_Vector3;
+            Vector3 posicao = botao1.transform.position;
+            posicao.z = botao1.transform.position.z - 0.2f;
+            botao1.transform.position = posicao;
         }
         else {
             if (levelAnterior == 2) {
-                float temp_float_0 = botao2.transform.position.z - 0.2f;
-                Vector3 temp_Vector3_0 = botao2.transform.position;
-                temp_Vector3_0.z = temp_float_0;
-                botao2.transform.position = temp_Vector3_0;
+                Vector3 posicao = botao2.transform.position;
+                posicao.z = botao2.transform.position.z - 0.2f;
+                botao2.transform.position = posicao;
             }
             else {
                 if (levelAnterior == 3) {
-                    float temp_float_1 = botao3.transform.position.z - 0.2f;
-                    Vector3 temp_Vector3_1 = botao3.transform.position;
-                    temp_Vector3_1.z = temp_float_1;
-                    botao3.transform.position = temp_Vector3_1;
+                    Vector3 posicao = botao3.transform.position;
+                    posicao.z = botao3.transform.position.z - 0.2f;
+                    botao3.transform.position = posicao;
                 }
                 else {
                     if (levelAnterior == 4) {
-                        float temp_float_2 = botao4.transform.position.z - 0.2f;
-                        Vector3 temp_Vector3_2 = botao4.transform.position;
-                        temp_Vector3_2.z = temp_float_2;
-                        botao4.transform.position = temp_Vector3_2;
+                        Vector3 posicao = botao4.transform.position;
+                        posicao.z = botao4.transform.position.z - 0.2f;
+                        botao4.transform.position = posicao;
                     }
                     else {
                         if (levelAnterior == 5) {
-                            float temp_float_3 = botao5.transform.position.z - 0.2f;
-                            Vector3 temp_Vector3_3 = botao5.transform.position;
-                            temp_Vector3_3.z = temp_float_3;
-                            botao5.transform.position = temp_Vector3_3;
+                            Vector3 posicao = botao5.transform.position;
+                            posicao.z = botao5.transform.position.z - 0.2f;
+                            botao5.transform.position = posicao;
                         }
                     }
                 }
@@ -352,115 +312,99 @@ public class BotaoSeletor : MonoBehaviour
     public virtual void StatusLevel()
     {
         if (PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("M", mundoAtual.ToString()), "L1")) == "completo") {
-            float temp_float = select1pos - 0.22f;
-            Vector3 temp_Vector3 = select1.transform.localPosition;
-            temp_Vector3.z = temp_float;
-            select1.transform.localPosition = temp_Vector3;
+            Vector3 posicao = select1.transform.localPosition;
+            posicao.z = select1pos - 0.22f;
+            select1.transform.localPosition = posicao;
         }
         else {
-            float temp_float_0 = select1pos;
-            Vector3 temp_Vector3_0 = select1.transform.localPosition;
-            temp_Vector3_0.z = temp_float_0;
-            select1.transform.localPosition = temp_Vector3_0;
+            Vector3 posicao = select1.transform.localPosition;
+            posicao.z = select1pos;
+            select1.transform.localPosition = posicao;
         }
         if (PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("M", mundoAtual.ToString()), "L2")) == "completo") {
-            float temp_float_1 = select2pos - 0.22f;
-            Vector3 temp_Vector3_1 = select2.transform.localPosition;
-            temp_Vector3_1.z = temp_float_1;
-            select2.transform.localPosition = temp_Vector3_1;
+            Vector3 posicao = select2.transform.localPosition;
+            posicao.z = select2pos - 0.22f;
+            select2.transform.localPosition = posicao;
         }
         else {
-            float temp_float_2 = select2pos;
-            Vector3 temp_Vector3_2 = select2.transform.localPosition;
-            temp_Vector3_2.z = temp_float_2;
-            select2.transform.localPosition = temp_Vector3_2;
+            Vector3 posicao = select2.transform.localPosition;
+            posicao.z = select2pos;
+            select2.transform.localPosition = posicao;
         }
         if (PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("M", mundoAtual.ToString()), "L3")) == "completo") {
-            float temp_float_3 = select3pos - 0.22f;
-            Vector3 temp_Vector3_3 = select3.transform.localPosition;
-            temp_Vector3_3.z = temp_float_3;
-            select3.transform.localPosition = temp_Vector3_3;
+            Vector3 posicao = select3.transform.localPosition;
+            posicao.z = select3pos - 0.22f;
+            select3.transform.localPosition = posicao;
         }
         else {
-            float temp_float_4 = select3pos;
-            Vector3 temp_Vector3_4 = select3.transform.localPosition;
-            temp_Vector3_4.z = temp_float_4;
-            select3.transform.localPosition = temp_Vector3_4;
+            Vector3 posicao = select3.transform.localPosition;
+            posicao.z = select3pos;
+            select3.transform.localPosition = posicao;
         }
         if (PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("M", mundoAtual.ToString()), "L4")) == "completo") {
-            float temp_float_5 = select4pos - 0.22f;
-            Vector3 temp_Vector3_5 = select4.transform.localPosition;
-            temp_Vector3_5.z = temp_float_5;
-            select4.transform.localPosition = temp_Vector3_5;
+            Vector3 posicao = select4.transform.localPosition;
+            posicao.z = select4pos - 0.22f;
+            select4.transform.localPosition = posicao;
         }
         else {
-            float temp_float_6 = select4pos;
-            Vector3 temp_Vector3_6 = select4.transform.localPosition;
-            temp_Vector3_6.z = temp_float_6;
-            select4.transform.localPosition = temp_Vector3_6;
+            Vector3 posicao = select4.transform.localPosition;
+            posicao.z = select4pos;
+            select4.transform.localPosition = posicao;
         }
         if (PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("M", mundoAtual.ToString()), "L5")) == "completo") {
-            float temp_float_7 = select5pos - 0.22f;
-            Vector3 temp_Vector3_7 = select5.transform.localPosition;
-            temp_Vector3_7.z = temp_float_7;
-            select5.transform.localPosition = temp_Vector3_7;
+            Vector3 posicao = select5.transform.localPosition;
+            posicao.z = select5pos - 0.22f;
+            select5.transform.localPosition = posicao;
         }
         else {
-            float temp_float_8 = select5pos;
-            Vector3 temp_Vector3_8 = select5.transform.localPosition;
-            temp_Vector3_8.z = temp_float_8;
-            select5.transform.localPosition = temp_Vector3_8;
+            Vector3 posicao = select5.transform.localPosition;
+            posicao.z = select5pos;
+            select5.transform.localPosition = posicao;
         }
     }
 
     public virtual void MundoAtual()
     {
         if (!PlayerPrefs.HasKey("Mundo")) {
-            float temp_float = posicao1;
-            Vector3 temp_Vector3 = transform.position;
-            temp_Vector3.x = temp_float;
-            transform.position = temp_Vector3;
+            Vector3 posicao = transform.position;
+            posicao.x = posicao1;
+            transform.position = posicao;
             PlayerPrefs.SetInt("Mundo", 1);
             mundoAtual = 1;
         }
         else {
             if (PlayerPrefs.GetInt("Mundo") == 1) {
-                float temp_float_0 = posicao1;
-                Vector3 temp_Vector3_0 = transform.position;
-                temp_Vector3_0.x = temp_float_0;
-                transform.position = temp_Vector3_0;
+                Vector3 posicao = transform.position;
+                posicao.x = posicao1;
+                transform.position = posicao;
                 mundoAtual = 1;
             }
             else {
                 if (PlayerPrefs.GetInt("Mundo") == 2) {
-                    float temp_float_1 = posicao2;
-                    Vector3 temp_Vector3_1 = transform.position;
-                    temp_Vector3_1.x = temp_float_1;
-                    transform.position = temp_Vector3_1;
+                    Vector3 posicao = transform.position;
+                    posicao.x = posicao2;
+                    transform.position = posicao;
                     mundoAtual = 2;
                 }
                 else {
                     if (PlayerPrefs.GetInt("Mundo") == 3) {
-                        float temp_float_2 = posicao3;
-                        Vector3 temp_Vector3_2 = transform.position;
-                        temp_Vector3_2.x = temp_float_2;
-                        transform.position = temp_Vector3_2;
+                        Vector3 posicao = transform.position;
+                        posicao.x = posicao3;
+                        transform.position = posicao;
                         mundoAtual = 3;
                     }
                     else {
                         if (PlayerPrefs.GetInt("Mundo") == 4) {
-                            float temp_float_3 = posicao4;
-                            Vector3 temp_Vector3_3 = transform.position;
-                            temp_Vector3_3.x = temp_float_3;
-                            transform.position = temp_Vector3_3;
+                            Vector3 posicao = transform.position;
+                            posicao.x = posicao4;
+                            transform.position = posicao;
                             mundoAtual = 4;
                         }
                         else {
                             if (PlayerPrefs.GetInt("Mundo") == 5) {
-                                float temp_float_4 = posicao5;
-                                Vector3 temp_Vector3_4 = transform.position;
-                                temp_Vector3_4.x = temp_float_4;
-                                transform.position = temp_Vector3_4;
+                                Vector3 posicao = transform.position;
+                                posicao.x = posicao5;
+                                transform.position = posicao;
                                 mundoAtual = 5;
                             }
                         }
@@ -482,10 +426,9 @@ public class BotaoSeletor : MonoBehaviour
                 luzAbertura.animation["luz-abertura"].speed = -1;
                 luzAbertura.animation.Play();
                 Application.LoadLevel(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("M", mundoAtual.ToString()), "L"), selectedLevel.ToString()));
-                float temp_float = @object.transform.position.z + 0.2f;
-                Vector3 temp_Vector3 = @object.transform.position;
-                temp_Vector3.z = temp_float;
-                @object.transform.position = temp_Vector3;
+                Vector3 posicao = @object.transform.position;
+                posicao.z = @object.transform.position.z + 0.2f;
+                @object.transform.position = posicao;
                 VoltaBotaoAnterior();
             }
         }
@@ -494,38 +437,33 @@ public class BotaoSeletor : MonoBehaviour
     public virtual void ToquesTeclado()
     {
         if (Input.GetKey("1")) {
-            float temp_float = posicao1;
-            Vector3 temp_Vector3 = transform.position;
-            temp_Vector3.x = temp_float;
-            transform.position = temp_Vector3;
+            Vector3 posicao = transform.position;
+            posicao.x = posicao1;
+            transform.position = posicao;
         }
         else {
             if (Input.GetKey("2")) {
-                float temp_float_0 = posicao2;
-                Vector3 temp_Vector3_0 = transform.position;
-                temp_Vector3_0.x = temp_float_0;
-                transform.position = temp_Vector3_0;
+                Vector3 posicao = transform.position;
+                posicao.x = posicao2;
+                transform.position = posicao;
             }
             else {
                 if (Input.GetKey("3")) {
-                    float temp_float_1 = posicao3;
-                    Vector3 temp_Vector3_1 = transform.position;
-                    temp_Vector3_1.x = temp_float_1;
-                    transform.position = temp_Vector3_1;
+                    Vector3 posicao = transform.position;
+                    posicao.x = posicao3;
+                    transform.position = posicao;
                 }
                 else {
                     if (Input.GetKey("4")) {
-                        float temp_float_2 = posicao4;
-                        Vector3 temp_Vector3_2 = transform.position;
-                        temp_Vector3_2.x = temp_float_2;
-                        transform.position = temp_Vector3_2;
+                        Vector3 posicao = transform.position;
+                        posicao.x = posicao4;
+                        transform.position = posicao;
                     }
                     else {
                         if (Input.GetKey("5")) {
-                            float temp_float_3 = posicao5;
-                            Vector3 temp_Vector3_3 = transform.position;
-                            temp_Vector3_3.x = temp_float_3;
-                            transform.position = temp_Vector3_3;
+                            Vector3 posicao = transform.position;
+                            posicao.x = posicao5;
+                            transform.position = posicao;
                         }
                     }
                 }
@@ -610,10 +548,9 @@ public class BotaoSeletor : MonoBehaviour
 
     public virtual void TravaMundos(float x)
     {
-        float temp_float = x;
-        Vector3 temp_Vector3 = botaoLock.transform.position;
-        temp_Vector3.x = temp_float;
-        botaoLock.transform.position = temp_Vector3;
+        Vector3 posicao = botaoLock.transform.position;
+        posicao.x = x;
+        botaoLock.transform.position = posicao;
     }
 
     public virtual void MundoCompleto()
@@ -634,22 +571,19 @@ public class BotaoSeletor : MonoBehaviour
                 }
                 else {
                     if (!(transform.position.x >= posParcial)) {
-                        float temp_float = transform.position.x + Time.deltaTime;
-                        Vector3 temp_Vector3 = transform.position;
-                        temp_Vector3.x = temp_float;
-                        transform.position = temp_Vector3;
+                        Vector3 posicao = transform.position;
+                        posicao.x = transform.position.x + Time.deltaTime;
+                        transform.position = posicao;
                         if (PlayerPrefs.GetInt("fechou") == 0) {
-                            float temp_float_0 = transform.position.x;
-                            Vector3 temp_Vector3_0 = botaoLock.transform.position;
-                            temp_Vector3_0.x = temp_float_0;
-                            botaoLock.transform.position = temp_Vector3_0;
+                            posicao = botaoLock.transform.position;
+                            posicao.x = transform.position.x;
+                            botaoLock.transform.position = posicao;
                         }
                     }
                     else {
-                        float temp_float_1 = posParcial;
-                        Vector3 temp_Vector3_1 = transform.position;
-                        temp_Vector3_1.x = temp_float_1;
-                        transform.position = temp_Vector3_1;
+                        Vector3 posicao = transform.position;
+                        posicao.x = posParcial;
+                        transform.position = posicao;
                         PlayerPrefs.SetString("jogando", "start");
                         luzAbertura.animation["luz-abertura"].speed = 0;
                     }
@@ -685,9 +619,5 @@ public class BotaoSeletor : MonoBehaviour
         LimpaLevelsCompletos(3);
         LimpaLevelsCompletos(4);
         LimpaLevelsCompletos(5);
-    }
-
-    public virtual void Main()
-    {
     }
 }

@@ -13,13 +13,8 @@ public class ChupaZ : MonoBehaviour
 
     public virtual void Update()
     {
-        float temp_float = referencia.transform.position.z;
-        Vector3 temp_Vector3 = gameObject.transform.position;
-        temp_Vector3.z = temp_float;
-        gameObject.transform.position = temp_Vector3;
-    }
-
-    public virtual void Main()
-    {
+        Vector3 posicao = gameObject.transform.position;
+        posicao.z = referencia.transform.position.z;
+        gameObject.transform.position = posicao;
     }
 }

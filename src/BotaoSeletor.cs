@@ -262,7 +262,7 @@ public class BotaoSeletor : MonoBehaviour
                         luzAbertura.animation["luz-abertura"].time = luzAbertura.animation["luz-abertura"].length;
                         luzAbertura.animation["luz-abertura"].speed = -1;
                         luzAbertura.animation.Play();
-                        Application.LoadLevel(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("M", mundoAtual.ToString()), "L"), selectedLevel.ToString()));
+                        Application.LoadLevel("M" + mundoAtual + "L" + selectedLevel);
                         Vector3 posicao = @object.transform.position;
                         posicao.z = @object.transform.position.z + 0.2f;
                         @object.transform.position = posicao;
@@ -311,7 +311,7 @@ public class BotaoSeletor : MonoBehaviour
 
     public virtual void StatusLevel()
     {
-        if (PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("M", mundoAtual.ToString()), "L1")) == "completo") {
+        if (PlayerPrefs.GetString("M" + mundoAtual + "L1") == "completo") {
             Vector3 posicao = select1.transform.localPosition;
             posicao.z = select1pos - 0.22f;
             select1.transform.localPosition = posicao;
@@ -321,7 +321,7 @@ public class BotaoSeletor : MonoBehaviour
             posicao.z = select1pos;
             select1.transform.localPosition = posicao;
         }
-        if (PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("M", mundoAtual.ToString()), "L2")) == "completo") {
+        if (PlayerPrefs.GetString("M" + mundoAtual + "L2") == "completo") {
             Vector3 posicao = select2.transform.localPosition;
             posicao.z = select2pos - 0.22f;
             select2.transform.localPosition = posicao;
@@ -331,7 +331,7 @@ public class BotaoSeletor : MonoBehaviour
             posicao.z = select2pos;
             select2.transform.localPosition = posicao;
         }
-        if (PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("M", mundoAtual.ToString()), "L3")) == "completo") {
+        if (PlayerPrefs.GetString("M" + mundoAtual + "L3") == "completo") {
             Vector3 posicao = select3.transform.localPosition;
             posicao.z = select3pos - 0.22f;
             select3.transform.localPosition = posicao;
@@ -341,7 +341,7 @@ public class BotaoSeletor : MonoBehaviour
             posicao.z = select3pos;
             select3.transform.localPosition = posicao;
         }
-        if (PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("M", mundoAtual.ToString()), "L4")) == "completo") {
+        if (PlayerPrefs.GetString("M" + mundoAtual + "L4") == "completo") {
             Vector3 posicao = select4.transform.localPosition;
             posicao.z = select4pos - 0.22f;
             select4.transform.localPosition = posicao;
@@ -351,7 +351,7 @@ public class BotaoSeletor : MonoBehaviour
             posicao.z = select4pos;
             select4.transform.localPosition = posicao;
         }
-        if (PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("M", mundoAtual.ToString()), "L5")) == "completo") {
+        if (PlayerPrefs.GetString("M" + mundoAtual + "L5") == "completo") {
             Vector3 posicao = select5.transform.localPosition;
             posicao.z = select5pos - 0.22f;
             select5.transform.localPosition = posicao;
@@ -425,7 +425,7 @@ public class BotaoSeletor : MonoBehaviour
                 luzAbertura.animation["luz-abertura"].time = luzAbertura.animation["luz-abertura"].length;
                 luzAbertura.animation["luz-abertura"].speed = -1;
                 luzAbertura.animation.Play();
-                Application.LoadLevel(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("M", mundoAtual.ToString()), "L"), selectedLevel.ToString()));
+                Application.LoadLevel("M" + mundoAtual + "L" + selectedLevel);
                 Vector3 posicao = @object.transform.position;
                 posicao.z = @object.transform.position.z + 0.2f;
                 @object.transform.position = posicao;
@@ -604,12 +604,12 @@ public class BotaoSeletor : MonoBehaviour
 
     public virtual void LimpaLevelsCompletos(int mundoX)
     {
-        PlayerPrefs.SetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("M", mundoX), "L"), 1), string.Empty);
-        PlayerPrefs.SetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("M", mundoX), "L"), 2), string.Empty);
-        PlayerPrefs.SetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("M", mundoX), "L"), 3), string.Empty);
-        PlayerPrefs.SetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("M", mundoX), "L"), 4), string.Empty);
-        PlayerPrefs.SetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("M", mundoX), "L"), 5), string.Empty);
-        PlayerPrefs.SetInt(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Mundo", mundoX), "Sit"), 0);
+        PlayerPrefs.SetString("M" + mundoX + "L1", string.Empty);
+        PlayerPrefs.SetString("M" + mundoX + "L2", string.Empty);
+        PlayerPrefs.SetString("M" + mundoX + "L3", string.Empty);
+        PlayerPrefs.SetString("M" + mundoX + "L4", string.Empty);
+        PlayerPrefs.SetString("M" + mundoX + "L5", string.Empty);
+        PlayerPrefs.SetInt("Mundo" + mundoX + "Sit", 0);
     }
 
     public virtual void LimpaLevelsMundo()

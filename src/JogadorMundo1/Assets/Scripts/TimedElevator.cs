@@ -12,7 +12,7 @@ public class TimedElevator : MonoBehaviour
 	public float deslocaY;
 	private float i;
 	private float timerTotal;
-	private object posicaoInicial;
+	private float posicaoInicial;
 	
 	public virtual void Start ()
 	{
@@ -31,7 +31,7 @@ public class TimedElevator : MonoBehaviour
 			Desce (deslocaY, veloDesce);
 			
 		}else if(i>timerTotal) {
-			Sobe (RuntimeServices.UnboxSingle (posicaoInicial), veloSobe);
+			Sobe (posicaoInicial, veloSobe);
 		
 		}
 		

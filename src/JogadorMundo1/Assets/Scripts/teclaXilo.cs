@@ -13,7 +13,7 @@ public class teclaXilo : MonoBehaviour
 	public float deslocaY;
 	private float i;
 	private float timerTotal;
-	private object posicaoInicial;
+	private float posicaoInicial;
 	
 	public virtual void Start ()
 	{
@@ -30,7 +30,7 @@ public class teclaXilo : MonoBehaviour
 		if (i > timerComeco && i < timerTotal) {
 			Desce (deslocaY, veloDesce);
 		} else if (i > timerTotal) {
-			Sobe (RuntimeServices.UnboxSingle (posicaoInicial), veloSobe);
+			Sobe (posicaoInicial, veloSobe);
 		}		
    }
 	public virtual void  Sobe ( float limite,  float velocidade ){

@@ -46,9 +46,8 @@ using UnityEngine;
                 animation["Start"].speed = 0;
             }
         } else if ((PlayerPrefs.GetInt("starting") == 1)) {
-            int a = 0;
             Quaternion rotacao = transform.rotation;
-            rotacao.y = a;
+            rotacao.y = 0;
             transform.rotation = rotacao;
             ((BotaoSeletor)painelBotoes.GetComponent(typeof(BotaoSeletor))).enabled = true;
             ilustraAbertura.active = false;

@@ -28,9 +28,8 @@ public partial class UnicycleController : MonoBehaviour
 
 	public virtual void Start ()
 	{
-		float CG = centrodeMassa;
 		Vector3 COP = rigidbody.centerOfMass;
-		COP.y = CG;
+		COP.y = centrodeMassa;
 		rigidbody.centerOfMass = COP;
 		Jogando ("start");
 		SetagemAnimacoes ();
@@ -64,7 +63,7 @@ public partial class UnicycleController : MonoBehaviour
 	public void  OnCollisionEnter (Collision other)
 	{
 		if  (other.gameObject.tag == "inimigo" && PlayerPrefs.GetString ("jogando") != "levelComplete" && PlayerPrefs.GetString ("jogando") != "mundoComplete") {
-			GameObject explosao1 = (GameObject)Instantiate (explosao, other.contacts [0].point, new Quaternion (0, 0, 0, 0));
+			Instantiate (explosao, other.contacts [0].point, new Quaternion (0, 0, 0, 0));
 			ContatoFisico ();
 			GameOver ();
 			SomEspatifo ();

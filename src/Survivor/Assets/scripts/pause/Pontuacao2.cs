@@ -23,7 +23,7 @@ public class Pontuacao2 : MonoBehaviour
 
 	private float i;
 
-	private float ii;
+	private float tempoParado;
 
 	private float iii;
 
@@ -114,8 +114,8 @@ public class Pontuacao2 : MonoBehaviour
 	{
 		if (Mathf.Abs(rpm) < 30f)
 		{
-			ii += Time.deltaTime;
-			if (ii > 2f)
+			tempoParado += Time.deltaTime;
+			if (tempoParado > 2f)
 			{
 				PlayerPrefs.SetInt("EstadoBracos", 1);
 				if (!aplausos.audio.isPlaying)
@@ -131,7 +131,7 @@ public class Pontuacao2 : MonoBehaviour
 		}
 		else
 		{
-			ii = 0f;
+			tempoParado = 0f;
 			PlayerPrefs.SetInt("EstadoBracos", 0);
 			if (volAplauso > 0f)
 			{

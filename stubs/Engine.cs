@@ -46,8 +46,8 @@ namespace UnityEngine
 
 		internal static void RequestLoad (int index) { pendingLevel = index; }
 
-		// One frame: Start for scripts that have not had it, Update, the animations, LateUpdate, OnGUI; then
-		// what was destroyed goes and a requested scene loads.
+		// One frame: Start for scripts that have not had it, Update, the animations, LateUpdate, OnGUI (Layout,
+		// then Repaint); then what was destroyed goes and a requested scene loads.
 		public static void Frame ()
 		{
 			Time.deltaTime = step * Time.timeScale;
@@ -58,7 +58,10 @@ namespace UnityEngine
 					foreach (Component c in o.components.ToArray ())
 						c.Tick ();
 			Pass ("LateUpdate", true);
+			Event.current.type = EventType.Layout;
+			Pass ("OnGUI", true);
 			GUI.Begin ();
+			Event.current.type = EventType.Repaint;
 			Pass ("OnGUI", true);
 			EndFrame ();
 		}

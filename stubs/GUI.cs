@@ -1,10 +1,20 @@
 // Stand-in for Unity's immediate-mode GUI (UnityEngine): what OnGUI draws in a frame is kept as the texts of
 // its labels and boxes and as its buttons (text and place), for the host to show; a button is pressed when
-// the host's click of this frame falls in its Rect (top-left origin). Skins and styles are plain data.
+// the host's click of this frame falls in its Rect (top-left origin). As in Unity, OnGUI runs more than once a
+// frame: a Layout pass, then the Repaint pass, whose draws are kept and whose buttons take the click. Skins
+// and styles are plain data.
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
+	public enum EventType { Layout, Repaint }
+
+	public class Event
+	{
+		public static Event current = new Event ();
+		public EventType type;
+	}
+
 	public enum TextAnchor { UpperLeft, MiddleLeft, MiddleCenter, MiddleRight }
 
 	public class RectOffset
@@ -62,7 +72,7 @@ namespace UnityEngine
 		public static bool Button (Rect position, string text)
 		{
 			buttons.Add (new KeyValuePair<string, Rect> (text, position));
-			return Input.mouseDown && position.Contains (new Vector2 (Input.mousePosition.x, Screen.height - Input.mousePosition.y));
+			return Event.current.type == EventType.Repaint && Input.mouseDown && position.Contains (new Vector2 (Input.mousePosition.x, Screen.height - Input.mousePosition.y));
 		}
 	}
 }

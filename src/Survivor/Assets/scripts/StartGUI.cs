@@ -35,7 +35,10 @@ public class StartGUI : MonoBehaviour
 	{
 		if (firstStart)
 		{
-			i += Time.deltaTime;
+			if (Event.current.type == EventType.Repaint)
+			{
+				i += Time.deltaTime;
+			}
 			Recadao(recadao1, recadao2);
 			if (i > 2f)
 			{

@@ -161,8 +161,10 @@ public class Nivel
 		Assert.Equal (1, PlayerPrefs.GetInt ("EstadoBracos"));
 		AudioSource aplausos = Cena.Objeto ("aplausos").audio;
 		Assert.True (aplausos.isPlaying);
+		float alto = aplausos.volume;
 		Jogo.Comando ("rpm 100");
 		Assert.Equal (0, PlayerPrefs.GetInt ("EstadoBracos"));
+		Assert.InRange (aplausos.volume, 0, alto - 0.01f);
 		Jogo.Comando ("wait 0.1");
 		Assert.False (aplausos.isPlaying);
 	}

@@ -136,6 +136,7 @@ public class Pontuacao2 : MonoBehaviour
 			if (volAplauso > 0f)
 			{
 				volAplauso -= Time.deltaTime;
+				aplausos.audio.volume = volAplauso;
 			}
 			else
 			{

@@ -258,6 +258,7 @@ public class BotaoSeletor : MonoBehaviour
                     RaycastHit hit = new RaycastHit();
                     if (Physics.Raycast(ray, out hit) && hit.collider.gameObject == @object && fase != selectedLevel) {
                         audio.PlayOneShot(cliqueLevel);
+                        levelAnterior = selectedLevel;
                         selectedLevel = fase;
                         luzAbertura.animation["luz-abertura"].time = luzAbertura.animation["luz-abertura"].length;
                         luzAbertura.animation["luz-abertura"].speed = -1;
@@ -421,6 +422,7 @@ public class BotaoSeletor : MonoBehaviour
             RaycastHit hit = new RaycastHit();
             if (Physics.Raycast(ray, out hit) && hit.collider.gameObject == @object && fase != selectedLevel) {
                 audio.PlayOneShot(cliqueLevel);
+                levelAnterior = selectedLevel;
                 selectedLevel = fase;
                 luzAbertura.animation["luz-abertura"].time = luzAbertura.animation["luz-abertura"].length;
                 luzAbertura.animation["luz-abertura"].speed = -1;
